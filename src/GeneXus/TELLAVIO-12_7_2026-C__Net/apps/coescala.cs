@@ -3192,4 +3192,166 @@ namespace GeneXus.Programs{
 		private GXWebForm Form ;
 	}
 
+	public class coescala__tellavio_master : IDataStoreHelper
+	{
+		public String getDataStoreName( )
+		{
+			return "TELLAVIO_MASTER" ;
+		}
+
+		public Cursor[] getCursors( )
+		{
+			return new Cursor[] {} ;
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+		}
+
+	}
+
+	public class coescala__master : IDataStoreHelper
+	{
+		public String getDataStoreName( )
+		{
+			return "Master" ;
+		}
+
+		public Cursor[] getCursors( )
+		{
+			return new Cursor[] {} ;
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+		}
+
+	}
+
+	public class coescala__default : IDataStoreHelper
+	{
+		public String getDataStoreName( )
+		{
+			return "Default" ;
+		}
+
+		public Cursor[] getCursors( )
+		{
+			ParDef[] prmCoEId = new ParDef[] {
+			new ParDef("CoEId"){Nullable=true}
+			};
+			ParDef[] prmCoEIdCoEId1 = new ParDef[] {
+			new ParDef("CoEId"){Nullable=true} ,
+			new ParDef("CoEId1")
+			};
+			ParDef[] prmT002R16 = new ParDef[] {
+			new ParDef("CoENom") ,
+			new ParDef("CoEComenta")
+			};
+			ParDef[] prmT002R17 = new ParDef[] {
+			new ParDef("CoENom") ,
+			new ParDef("CoEComenta") ,
+			new ParDef("CoEId"){Nullable=true}
+			};
+			ParDef[] prmT002R23 = new ParDef[] {
+			new ParDef("CoEId"){Nullable=true} ,
+			new ParDef("CoEId1") ,
+			new ParDef("CoENA") ,
+			new ParDef("CoEGrado") ,
+			new ParDef("CoEAclarac") ,
+			new ParDef("CoEPuntaje")
+			};
+			ParDef[] prmT002R24 = new ParDef[] {
+			new ParDef("CoENA") ,
+			new ParDef("CoEGrado") ,
+			new ParDef("CoEAclarac") ,
+			new ParDef("CoEPuntaje") ,
+			new ParDef("CoEId"){Nullable=true} ,
+			new ParDef("CoEId1")
+			};
+			return new Cursor[] {
+				new ForEachCursor("T002R2", "SELECT CoEId, CoEId1, CoENA, CoEGrado, CoEAclarac, CoEPuntaje FROM CoEscal1 WHERE CoEId = :CoEId AND CoEId1 = :CoEId1 FOR UPDATE NOWAIT", prmCoEIdCoEId1)
+				,new ForEachCursor("T002R3", "SELECT CoEId, CoEId1, CoENA, CoEGrado, CoEAclarac, CoEPuntaje FROM CoEscal1 WHERE CoEId = :CoEId AND CoEId1 = :CoEId1", prmCoEIdCoEId1)
+				,new ForEachCursor("T002R5", "SELECT COUNT(*) AS CoECanGrad FROM CoEscal1 WHERE CoEId = :CoEId", prmCoEId)
+				,new ForEachCursor("T002R7", "SELECT COUNT(*) AS CoECanNA FROM CoEscal1 WHERE CoEId = :CoEId AND CoENA = 'S'", prmCoEId)
+				,new ForEachCursor("T002R8", "SELECT CoEId, CoENom, CoEComenta FROM CoEscala WHERE CoEId = :CoEId FOR UPDATE NOWAIT", prmCoEId)
+				,new ForEachCursor("T002R9", "SELECT CoEId, CoENom, CoEComenta FROM CoEscala WHERE CoEId = :CoEId", prmCoEId)
+				,new ForEachCursor("T002R12", "SELECT TM1.CoEId, TM1.CoENom, TM1.CoEComenta, (SELECT COUNT(*) FROM CoEscal1 T2 WHERE T2.CoEId = TM1.CoEId) AS CoECanGrad, (SELECT COUNT(*) FROM CoEscal1 T3 WHERE T3.CoEId = TM1.CoEId AND T3.CoENA = 'S') AS CoECanNA FROM CoEscala TM1 WHERE TM1.CoEId = :CoEId ORDER BY TM1.CoEId", prmCoEId)
+				,new ForEachCursor("T002R13", "SELECT CoEId FROM CoEscala WHERE CoEId = :CoEId", prmCoEId)
+				,new ForEachCursor("T002R14", "SELECT CoEId FROM CoEscala WHERE CoEId > :CoEId ORDER BY CoEId", prmCoEId)
+				,new ForEachCursor("T002R15", "SELECT CoEId FROM CoEscala WHERE CoEId < :CoEId ORDER BY CoEId DESC", prmCoEId)
+				,new ForEachCursor("T002R16", "INSERT INTO CoEscala(CoENom, CoEComenta) VALUES(:CoENom, :CoEComenta) RETURNING CoEId", prmT002R16)
+				,new UpdateCursor("T002R17", "UPDATE CoEscala SET CoENom=:CoENom, CoEComenta=:CoEComenta WHERE CoEId = :CoEId", prmT002R17)
+				,new UpdateCursor("T002R18", "DELETE FROM CoEscala WHERE CoEId = :CoEId", prmCoEId)
+				,new ForEachCursor("T002R19", "SELECT CoCId FROM CoDiccionario WHERE CoEId = :CoEId LIMIT 1", prmCoEId)
+				,new ForEachCursor("T002R20", "SELECT CoEId FROM CoEscala ORDER BY CoEId", new ParDef[] {})
+				,new ForEachCursor("T002R21", "SELECT CoEId, CoEId1, CoENA, CoEGrado, CoEAclarac, CoEPuntaje FROM CoEscal1 WHERE CoEId = :CoEId AND CoEId1 = :CoEId1 ORDER BY CoEId, CoEId1", prmCoEIdCoEId1)
+				,new ForEachCursor("T002R22", "SELECT CoEId, CoEId1 FROM CoEscal1 WHERE CoEId = :CoEId AND CoEId1 = :CoEId1", prmCoEIdCoEId1)
+				,new UpdateCursor("T002R23", "INSERT INTO CoEscal1(CoEId, CoEId1, CoENA, CoEGrado, CoEAclarac, CoEPuntaje) VALUES(:CoEId, :CoEId1, :CoENA, :CoEGrado, :CoEAclarac, :CoEPuntaje)", prmT002R23)
+				,new UpdateCursor("T002R24", "UPDATE CoEscal1 SET CoENA=:CoENA, CoEGrado=:CoEGrado, CoEAclarac=:CoEAclarac, CoEPuntaje=:CoEPuntaje WHERE CoEId = :CoEId AND CoEId1 = :CoEId1", prmT002R24)
+				,new UpdateCursor("T002R25", "DELETE FROM CoEscal1 WHERE CoEId = :CoEId AND CoEId1 = :CoEId1", prmCoEIdCoEId1)
+				,new ForEachCursor("T002R26", "SELECT CoEId, CoEId1 FROM CoEscal1 WHERE CoEId = :CoEId ORDER BY CoEId, CoEId1", prmCoEId)
+			};
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					case 1 :
+					case 15 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						((short[]) buf[1])[0] = rslt.getShort(2) ;
+						((String[]) buf[2])[0] = rslt.getString(3) ;
+						((String[]) buf[3])[0] = rslt.getString(4) ;
+						((String[]) buf[4])[0] = rslt.getString(5) ;
+						((short[]) buf[5])[0] = rslt.getShort(6) ;
+						return;
+					case 2 :
+					case 3 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						((bool[]) buf[1])[0] = rslt.wasNull(1) ;
+						return;
+					case 4 :
+					case 5 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						((String[]) buf[1])[0] = rslt.getString(2) ;
+						((String[]) buf[2])[0] = rslt.getString(3) ;
+						return;
+					case 6 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						((String[]) buf[1])[0] = rslt.getString(2) ;
+						((String[]) buf[2])[0] = rslt.getString(3) ;
+						((short[]) buf[3])[0] = rslt.getShort(4) ;
+						((bool[]) buf[4])[0] = rslt.wasNull(4) ;
+						((short[]) buf[5])[0] = rslt.getShort(5) ;
+						((bool[]) buf[6])[0] = rslt.wasNull(5) ;
+						return;
+					case 7 :
+					case 8 :
+					case 9 :
+					case 10 :
+					case 14 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						return;
+					case 13 :
+						((int[]) buf[0])[0] = rslt.getInt(1) ;
+						return;
+					case 16 :
+					case 20 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						((short[]) buf[1])[0] = rslt.getShort(2) ;
+						return;
+			}
+		}
+
+	}
+
 }
