@@ -143,33 +143,54 @@ namespace TELLAVIO.Tests
 			Assert.Equal( new[] { "1 Alto Lo supera N 111", "3 Bajo No lo cumple N 10", "7 Nuevo Agregado S 70" }, Db.Grades( coEId ) );
 		}
 
-		[Fact]
-		public void Update_OfAScaleChangedMeanwhile_StoresNothing( )
+		[Theory]
+		[InlineData( "UPDATE CoEscala SET CoENom = 'Otro usuario' WHERE CoEId = @p0", "CoEscala fue modificado por otro usuario" )]
+		[InlineData( "UPDATE CoEscal1 SET CoEPuntaje = 5 WHERE CoEId = @p0 AND CoEId1 = 1", "CoEscal1 fue modificado por otro usuario" )]
+		[InlineData( "DELETE FROM CoEscal1 WHERE CoEId = @p0; DELETE FROM CoEscala WHERE CoEId = @p0", "El registro fue eliminado por otro usuario" )]
+		public void Update_OfAScaleChangedMeanwhile_StoresNothing( string meanwhile, string message )
 		{
 			short coEId = user.AddScale( PageClient.NewName( ) );
 			Dictionary<string, string> fields = user.LoadForUpdate( coEId ).Fields( );
-			Db.Scalar( "UPDATE CoEscala SET CoENom = 'Otro usuario' WHERE CoEId = @p0", coEId );
-			fields["COENOM"] = "Mía";
+			Db.Scalar( meanwhile, coEId );
+			string name = PageClient.NewName( );
+			fields["COENOM"] = name;
 			fields["COEPUNTAJE_0001"] = "1";
 			fields["nIsMod_136_0001"] = "1";
 			fields["_EventName"] = "EENTER.";
 
 			Answer answer = user.Post( fields );
 
-			Assert.Contains( "CoEscala fue modificado por otro usuario", answer.Messages( ) );
-			Assert.Equal( "Otro usuario", Db.Scalar( "SELECT RTRIM(CoENom) FROM CoEscala WHERE CoEId = @p0", coEId ) );
-			Assert.Equal( "1 Alto Lo supera N 100", Db.Grades( coEId )[0] );
+			Assert.Contains( message, answer.Messages( ) );
+			Assert.Equal( 0L, Db.Scalar( "SELECT COUNT(*) FROM CoEscala WHERE CoENom = @p0", name ) );
+			Assert.Equal( 0L, Db.Scalar( "SELECT COUNT(*) FROM CoEscal1 WHERE CoEId = @p0 AND CoEPuntaje = 1", coEId ) );
+		}
+
+		[Fact]
+		public void Update_OfAScaleLockedByAnotherUser_StoresNothing( )
+		{
+			string name = PageClient.NewName( );
+			short coEId = user.AddScale( name );
+			Dictionary<string, string> fields = user.LoadForUpdate( coEId ).Fields( );
+			fields["COENOM"] = PageClient.NewName( );
+			fields["_EventName"] = "EENTER.";
+
+			Answer answer;
+			using ( Npgsql.NpgsqlConnection other = Db.Open( ) )
+			using ( Npgsql.NpgsqlTransaction lockHolder = other.BeginTransaction( ) )
+			{
+				new Npgsql.NpgsqlCommand( "SELECT CoEId FROM CoEscala WHERE CoEId = " + coEId + " FOR UPDATE", other, lockHolder ).ExecuteScalar( );
+				answer = user.Post( fields );
+			}
+
+			Assert.Contains( "CoEscala está bloqueado por otro usuario", answer.Messages( ) );
+			Assert.Equal( name, Db.Scalar( "SELECT RTRIM(CoENom) FROM CoEscala WHERE CoEId = @p0", coEId ) );
 		}
 
 		[Fact]
 		public void Delete_RemovesTheScaleAndItsGrades( )
 		{
 			short coEId = user.AddScale( PageClient.NewName( ) );
-			Dictionary<string, string> fields = user.LoadForUpdate( coEId ).Fields( );
-			fields["Mode"] = "DLT";
-			fields["_EventName"] = "EENTER.";
-
-			Answer answer = user.Post( fields );
+			Answer answer = user.Delete( coEId );
 
 			Assert.Contains( "Los datos han sido eliminados.", answer.Messages( ) );
 			Assert.Equal( 0L, Db.Scalar( "SELECT COUNT(*) FROM CoEscala WHERE CoEId = @p0", coEId ) );
@@ -181,11 +202,7 @@ namespace TELLAVIO.Tests
 		{
 			short coEId = user.AddScale( PageClient.NewName( ) );
 			Db.Scalar( "INSERT INTO CoDiccionario(CoCId, CoEId) VALUES((SELECT COALESCE(MAX(CoCId), 0) + 1 FROM CoDiccionario), @p0)", coEId );
-			Dictionary<string, string> fields = user.LoadForUpdate( coEId ).Fields( );
-			fields["Mode"] = "DLT";
-			fields["_EventName"] = "EENTER.";
-
-			Answer answer = user.Post( fields );
+			Answer answer = user.Delete( coEId );
 
 			Assert.Contains( "No se puede eliminar: lo utiliza Diccionario de competencias", answer.Messages( ) );
 			Assert.Equal( 1L, Db.Scalar( "SELECT COUNT(*) FROM CoEscala WHERE CoEId = @p0", coEId ) );

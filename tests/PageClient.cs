@@ -130,6 +130,15 @@ namespace TELLAVIO.Tests
 			return Post( fields );
 		}
 
+		/* Confirm on the update-mode page with the mode DLT. */
+		public Answer Delete( short coEId )
+		{
+			Dictionary<string, string> fields = LoadForUpdate( coEId ).Fields( );
+			fields["Mode"] = "DLT";
+			fields["_EventName"] = "EENTER.";
+			return Post( fields );
+		}
+
 		public static string NewName( )
 		{
 			return "T" + Guid.NewGuid( ).ToString( "N" ).Substring( 0, 12 );
@@ -142,11 +151,17 @@ namespace TELLAVIO.Tests
 		static readonly string connectionString = XDocument.Load( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "../../../../src/GeneXus/TELLAVIO-12_7_2026-C__Net/web.config" ) )
 			.Descendants( "add" ).First( e => (string)e.Attribute( "name" ) == "Default" ).Attribute( "connectionString" ).Value;
 
+		public static NpgsqlConnection Open( )
+		{
+			NpgsqlConnection connection = new NpgsqlConnection( connectionString );
+			connection.Open( );
+			return connection;
+		}
+
 		public static Object Scalar( string sql, params Object[] args )
 		{
-			using ( NpgsqlConnection connection = new NpgsqlConnection( connectionString ) )
+			using ( NpgsqlConnection connection = Open( ) )
 			{
-				connection.Open( );
 				using ( NpgsqlCommand command = new NpgsqlCommand( sql, connection ) )
 				{
 					for ( int i = 0; i < args.Length; i++ )
