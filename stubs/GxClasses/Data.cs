@@ -251,9 +251,10 @@ namespace GeneXus.Data.NTier
 					transaction.Rollback( "gxcursor" );
 					status[cursor] = (short)( e.SqlState == "23505" ? 1 : 103 );
 				}
-				catch ( PostgresException )
+				catch ( PostgresException e )
 				{
 					transaction.Rollback( "gxcursor" );
+					GeneXus.Utils.GXUtil.WriteLogError( def.Name + ": " + e.Message );
 					throw;
 				}
 			}
