@@ -198,6 +198,23 @@ namespace TELLAVIO.Tests
 		}
 
 		[Fact]
+		public void Delete_OfAScaleDeletedMeanwhile_AddsNothing( )
+		{
+			string name = PageClient.NewName( );
+			Assert.Contains( PageClient.Added, user.Post( PageClient.Form( user.Get( ).Fields( ), name, "Sin grados" ) ).Messages( ) );
+			short coEId = Convert.ToInt16( Db.Scalar( "SELECT CoEId FROM CoEscala WHERE CoENom = @p0", name ) );
+			Dictionary<string, string> fields = user.LoadForUpdate( coEId ).Fields( );
+			fields["Mode"] = "DLT";
+			fields["_EventName"] = "EENTER.";
+			Db.Scalar( "DELETE FROM CoEscala WHERE CoEId = @p0", coEId );
+
+			Answer answer = user.Post( fields );
+
+			Assert.Contains( "El registro fue eliminado por otro usuario", answer.Messages( ) );
+			Assert.Equal( 0L, Db.Scalar( "SELECT COUNT(*) FROM CoEscala WHERE CoENom = @p0", name ) );
+		}
+
+		[Fact]
 		public void Delete_OfAScaleTheDictionaryUses_IsRefused( )
 		{
 			short coEId = user.AddScale( PageClient.NewName( ) );

@@ -1085,7 +1085,7 @@ namespace GeneXus.Programs{
 					}
 					else
 					{
-						if ( StringUtil.StrCmp(Gx_mode, "UPD") == 0 )
+						if ( IsUpd( ) || IsDlt( ) )
 						{
 							GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
 							AnyError = 1;
