@@ -48,6 +48,17 @@ namespace TELLAVIO.Tests
 			Assert.Equal( new[] { "1 Alto Lo supera N 100", "2 Medio Lo cumple S 50", "3 Bajo No lo cumple N 10" }, Db.Grades( coEId ) );
 		}
 
+		[Fact]
+		public void Add_ACommentAsLongAsItsFieldAllowsWithLineBreaks_IsStored( )
+		{
+			string name = PageClient.NewName( );
+			string comment = String.Concat( Enumerable.Repeat( new string( 'x', 98 ) + "\n", 5 ) ) + "fin01";
+			Answer answer = user.Post( PageClient.Form( user.Get( ).Fields( ), name, comment.Replace( "\n", "\r\n" ) ) );
+
+			Assert.Contains( PageClient.Added, answer.Messages( ) );
+			Assert.Equal( comment, Db.Scalar( "SELECT CoEComenta FROM CoEscala WHERE CoENom = @p0", name ) );
+		}
+
 		[Theory]
 		[InlineData( 1, 1000, "COEPUNTAJE_0001" )]
 		[InlineData( 100, 1, "COEID1_0001" )]

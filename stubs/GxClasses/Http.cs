@@ -120,12 +120,13 @@ namespace GeneXus.Http
 			return context.HttpContext.Request.QueryString[name] ?? GetNextPar( );
 		}
 
+		/* A posted line break is read as one character, as the browser counts it against the field's maxlength. */
 		protected string cgiGet( string name )
 		{
 			string value;
 			if ( postValues.TryGetValue( name, out value ) )
 				return value ?? "";
-			return context.HttpContext.Request.Form[name] ?? "";
+			return ( context.HttpContext.Request.Form[name] ?? "" ).Replace( "\r\n", "\n" );
 		}
 
 		protected void ChangePostValue( string name, string value )
