@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
+using Npgsql;
 using Xunit;
 
 namespace TELLAVIO.Tests
@@ -186,10 +189,10 @@ namespace TELLAVIO.Tests
 			fields["_EventName"] = "EENTER.";
 
 			Answer answer;
-			using ( Npgsql.NpgsqlConnection other = Db.Open( ) )
-			using ( Npgsql.NpgsqlTransaction lockHolder = other.BeginTransaction( ) )
+			using ( NpgsqlConnection other = Db.Open( ) )
+			using ( NpgsqlTransaction lockHolder = other.BeginTransaction( ) )
 			{
-				new Npgsql.NpgsqlCommand( "SELECT CoEId FROM CoEscala WHERE CoEId = " + coEId + " FOR UPDATE", other, lockHolder ).ExecuteScalar( );
+				new NpgsqlCommand( "SELECT CoEId FROM CoEscala WHERE CoEId = " + coEId + " FOR UPDATE", other, lockHolder ).ExecuteScalar( );
 				answer = user.Post( fields );
 			}
 
@@ -249,7 +252,7 @@ namespace TELLAVIO.Tests
 			JArray rows = (JArray)JObject.Parse( answer.Body )["Rows"];
 			Assert.Equal( new[] { "COEID1_0006", "COEID1_0007" }, rows.Select( row => (string)row["Columns"][0]["Name"] ) );
 			Assert.Equal( "0", (string)rows[1]["Hiddens"]["nRcdExists_136_0007"] );
-			Assert.Equal( "gx.fn.setControlValue('nIsMod_136_0007',1);", System.Text.RegularExpressions.Regex.Match( (string)rows[1]["Columns"][1]["Tags"], "data-gxoch1=\"([^\"]*)\"" ).Groups[1].Value );
+			Assert.Equal( "gx.fn.setControlValue('nIsMod_136_0007',1);", Regex.Match( (string)rows[1]["Columns"][1]["Tags"], "data-gxoch1=\"([^\"]*)\"" ).Groups[1].Value );
 		}
 
 		[Fact]
@@ -281,7 +284,7 @@ namespace TELLAVIO.Tests
 		[Fact]
 		public void HelpPage_IsServed( )
 		{
-			string help = user.Send( new System.Net.Http.HttpRequestMessage( System.Net.Http.HttpMethod.Get, "http://127.0.0.1:8080/HLP_CoEscala.htm" ) ).Body;
+			string help = user.Send( new HttpRequestMessage( HttpMethod.Get, "http://127.0.0.1:8080/HLP_CoEscala.htm" ) ).Body;
 
 			Assert.Contains( "Escala de grados de competencias", help );
 			Assert.Contains( "Puntaje", help );
